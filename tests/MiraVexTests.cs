@@ -93,6 +93,14 @@ public class MiraVexTests : IDisposable
     }
 
     [Fact]
+    public void GetFullNameCutsAtEitherSeparator()
+    {
+        Assert.Equal("b.JPG", MvFile.GetFullName(@"D:\a\b.JPG"));
+        Assert.Equal("b.css", MvFile.GetFullName("/tmp/a/b.css"));
+        Assert.Equal("b.css", MvFile.GetFullName("b.css"));
+    }
+
+    [Fact]
     public void ChangeTypeConvertsToPlainAndNullableTypes()
     {
         Assert.Equal(12, Utility.ChangeType("12", typeof(int)));

@@ -127,10 +127,9 @@ namespace MiraVex.IO
         /// <returns></returns>
        public static string GetFullName(string path)
        {
-           // Only a backslash separates folders. "D:\a\b.JPG" gives "b.JPG". A path with no
-           // backslash gives LastIndexOf of -1, so the whole string comes back, and a path using
-           // "/" is returned unchanged.
-           return path.Substring(path.LastIndexOf('\\') + 1);
+           // A backslash or a slash separates folders. "D:\a\b.JPG" gives "b.JPG" and "/tmp/a/b.css"
+           // gives "b.css". A path with neither gives LastIndexOfAny of -1, so the whole string comes back.
+           return path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
        }
     }
 }
