@@ -5,6 +5,8 @@ public class BaseLibTests
 {
     public const string Css = "@charset \"utf-8\";\n/* head */\nbody {\n    margin: 0;\n    color:  #333;\n}\na:hover, .nav li { color: red }\n";
 
+    public const string Vertical = "@charset \"utf-8\";\r\nbody { \r\n\tmargin: 0; \r\n\tcolor: #333;\r\n}\r\na:hover, .nav li { \r\n\tcolor: red \r\n}\r\n";
+
     private static readonly string Compact = BaseLib.ClearWhiteBlank(BaseLib.ClearBlank(BaseLib.ClearComment(Css)));
 
     [Fact]
@@ -35,7 +37,7 @@ public class BaseLibTests
     [Fact]
     public void StyleVerticalPutsOneDeclarationOnALine()
     {
-        Assert.Equal("@charset \"utf-8\";\r\nbody { \r\n\tmargin: 0; \r\n\tcolor: #333;\r\n}\r\na:hover, .nav li { \r\n\tcolor: red \r\n}\r\n", BaseLib.StyleVertical(Compact));
+        Assert.Equal(Vertical, BaseLib.StyleVertical(Compact));
         Assert.Null(BaseLib.StyleVertical(""));
     }
 }

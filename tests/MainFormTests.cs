@@ -73,6 +73,6 @@ public class MainFormTests : IDisposable
     [Fact]
     public void CompressVerticalWithoutComments()
     {
-        Assert.Equal("@charset \"utf-8\";\r\nbody { \r\n\tmargin: 0; \r\n\tcolor: #333;\r\n}\r\na:hover, .nav li { \r\n\tcolor: red \r\n}\r\n", Compress(true, true));
+        Assert.Equal(BaseLibTests.Vertical, Compress(true, true));
     }
 }
