@@ -31,6 +31,7 @@ public class BaseLibTests
     public void StyleHorizontalPutsOneRuleOnALine()
     {
         Assert.Equal("@charset \"utf-8\";\r\nbody { margin: 0; color: #333;}\r\na:hover, .nav li { color: red }\r\n", BaseLib.StyleHorizontal(Compact));
+        Assert.Equal("/* head */\r\n@charset \"utf-8\";\r\n", BaseLib.StyleHorizontal("/* head */@charset \"utf-8\";"));
         Assert.Null(BaseLib.StyleHorizontal(""));
     }
 

@@ -58,10 +58,13 @@ public class MainFormTests : IDisposable
     [Fact]
     public void BackupCopiesTheTickedFilesIntoTheBackupFolder()
     {
+        File.WriteAllText(Path.Combine(dir, "sub", "a.css"), "sub");
         ListView list = Search(true);
-        list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text.EndsWith("b.css")).Checked = true;
+        list.Items.Cast<ListViewItem>().Where(i => i.SubItems[1].Text.EndsWith("a.css")).ToList().ForEach(i => i.Checked = true);
         Find<Button>("btnBackup").PerformClick();
-        Assert.Equal(new[] { "b.css" }, Directory.GetFiles(Path.Combine(dir, "backup")).Select(Path.GetFileName));
+        Assert.Equal(new[] { "a.css" }, Directory.GetFiles(Path.Combine(dir, "backup")).Select(Path.GetFileName));
+        Assert.Equal(BaseLibTests.Css, File.ReadAllText(Path.Combine(dir, "backup", "a.css")));
+        Assert.Equal("sub", File.ReadAllText(Path.Combine(dir, "backup", "sub", "a.css")));
     }
 
     [Fact]

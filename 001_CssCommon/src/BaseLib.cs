@@ -50,27 +50,28 @@ namespace Css.Common
                 reuslt = MessageBox.Show("备份目录已经存在，是否覆盖此目录中所有相同的文件？", caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (reuslt == DialogResult.Yes)
                 {
-                    BackupListViewFiles(listView, backPath, true);
+                    BackupListViewFiles(listView, SelectPath, backPath, true);
                 }
             }
             else
             {
                 Directory.Create(backPath);
-                BackupListViewFiles(listView, backPath, true);
+                BackupListViewFiles(listView, SelectPath, backPath, true);
             }
         }
 
         //copying the files from the ListView control to the specified folder
-        private static void BackupListViewFiles(ListView listView, string destFileName, bool overwrite)
+        private static void BackupListViewFiles(ListView listView, string selectPath, string destFileName, bool overwrite)
         {
             for (int i = 0; i < listView.Items.Count; i++)
             {
                 if (listView.Items[i].Checked) //如果选中指定的文件，就执行备份操作，否则不备份
                 {
-                    // The second sub-item holds the source path, and the copy keeps its file name
-                    // but not its sub folder, so two selected files with the same name overwrite
-                    // each other in the backup.
-                    File.Copy(listView.Items[i].SubItems[1].Text, destFileName + @"\" + File.GetFullName(listView.Items[i].SubItems[1].Text), overwrite);
+                    // The second sub-item holds the source path; the copy keeps its path below the
+                    // selected folder, so files with the same name in different sub folders stay apart.
+                    string target = destFileName + listView.Items[i].SubItems[1].Text.Substring(System.IO.Path.GetFullPath(selectPath).TrimEnd('\\', '/').Length);
+                    Directory.Create(System.IO.Path.GetDirectoryName(target));
+                    File.Copy(listView.Items[i].SubItems[1].Text, target, overwrite);
                 }
             }
         }
@@ -84,9 +85,9 @@ namespace Css.Common
         //clearing the blank space of the css file
         public static string ClearBlank(string contents)
         {
-            // Drops tabs, line breaks, form feeds and vertical tabs outright without putting a
-            // space in their place, so two words split only by a line break end up joined.
-            return ReplaceRegex(contents, @"[\t\n\f\r\v]+", "");
+            // Drops tabs, line breaks, form feeds and vertical tabs; a run between two parts of a
+            // value or selector becomes one space, so the parts stay apart.
+            return ReplaceRegex(ReplaceRegex(contents, @"(?<=[\w)""'])[\t\n\f\r\v]+(?=[\w#.""'\-])", " "), @"[\t\n\f\r\v]+", "");
         }
 
         //clearing the white blank space of the css file
@@ -109,7 +110,7 @@ namespace Css.Common
             // The three alternatives are tried at each position in order, so a whole rule is kept
             // before a header line or comment. Text matching none of them is dropped from the
             // result.
-            string pattern = @"((\s)*([\.\#\*_\s\w]*)?([\w\-_\,\s\#\.:]+)(\{)(\s)*([\w\-\'\\\*\!\s\(\)\.\,\+\#=:;/%]+)(\s)*(\})|(^@[\w""\s\-]+;)|/\*[^/]*\*/)";
+            string pattern = @"((\s)*([\.\#\*_\s\w]*)?([\w\-_\,\s\#\.:]+)(\{)(\s)*([\w\-\'\\\*\!\s\(\)\.\,\+\#=:;/%]+)(\s)*(\})|(@[\w""\s\-]+;)|/\*[^/]*\*/)";
             string newContents = null;
             for (Match match = RegExpression(pattern, contents); match.Success; match = match.NextMatch())
             {
