@@ -40,15 +40,15 @@ namespace Css.Common
             string backPath = null;
             backPath = SelectPath + @"\" + destPath;
 
-            DialogResult reuslt;
+            DialogResult result;
 
             //判断指定目录是否存在，如果不存在则创建指定的目录，然后进行替换操作
             if (Directory.Exist(backPath))
             {
                 // Choosing No skips the backup entirely, so nothing is copied into the folder that
                 // already exists.
-                reuslt = MessageBox.Show("备份目录已经存在，是否覆盖此目录中所有相同的文件？", caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (reuslt == DialogResult.Yes)
+                result = MessageBox.Show("备份目录已经存在，是否覆盖此目录中所有相同的文件？", caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (result == DialogResult.Yes)
                 {
                     BackupListViewFiles(listView, SelectPath, backPath, true);
                 }
@@ -61,7 +61,7 @@ namespace Css.Common
         }
 
         //copying the files from the ListView control to the specified folder
-        private static void BackupListViewFiles(ListView listView, string selectPath, string destFileName, bool overwrite)
+        private static void BackupListViewFiles(ListView listView, string selectPath, string backPath, bool overwrite)
         {
             for (int i = 0; i < listView.Items.Count; i++)
             {
@@ -69,7 +69,7 @@ namespace Css.Common
                 {
                     // The second sub-item holds the source path; the copy keeps its path below the
                     // selected folder, so files with the same name in different sub folders stay apart.
-                    string target = destFileName + listView.Items[i].SubItems[1].Text.Substring(System.IO.Path.GetFullPath(selectPath).TrimEnd('\\', '/').Length);
+                    string target = backPath + listView.Items[i].SubItems[1].Text.Substring(System.IO.Path.GetFullPath(selectPath).TrimEnd('\\', '/').Length);
                     Directory.Create(System.IO.Path.GetDirectoryName(target));
                     File.Copy(listView.Items[i].SubItems[1].Text, target, overwrite);
                 }
@@ -171,13 +171,13 @@ namespace Css.Common
 
         public static bool EmptyPath(string path, string caption)
         {
-            bool reuslt = false;
+            bool result = false;
             if (path == null || path == "")
             {
                 DialogResult r = MessageBox.Show("文件路径不能为空！", caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                reuslt = true;
+                result = true;
             }
-            return reuslt;
+            return result;
         }
     }
 }
