@@ -37,8 +37,7 @@ namespace Css.Common
         //backcuping the specified files
         public static void BackupFiles(ListView listView, string SelectPath, string destPath, string caption)
         {
-            string backPath = null;
-            backPath = SelectPath + @"\" + destPath;
+            string backPath = SelectPath + @"\" + destPath;
 
             DialogResult result;
 
@@ -150,13 +149,7 @@ namespace Css.Common
             // spot.
             for (Match match = RegExpression(@"\t((([\.\#\*_\s\w]*)?([\w\-_\,\s\#\.:]+\{)([ ]*))|\}|(@[\w""\s\-]+;)|(/\*[^/]*\*/))", contents); match.Success; match = match.NextMatch())
             {
-                string replaceString = null;
-                string findString = null;
-
-                findString = match.Value;
-                replaceString = Regex.Replace(findString, @"\t", "");
-
-                contents = contents.Replace(match.Value, replaceString);
+                contents = contents.Replace(match.Value, Regex.Replace(match.Value, @"\t", ""));
                
             }
             return contents;
@@ -174,7 +167,7 @@ namespace Css.Common
             bool result = false;
             if (path == null || path == "")
             {
-                DialogResult r = MessageBox.Show("文件路径不能为空！", caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("文件路径不能为空！", caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 result = true;
             }
             return result;
