@@ -42,8 +42,8 @@ namespace MiraVex.Web
         {
             // The \s* alternative also removes every whitespace character, so words run together;
             // it can match empty, which Regex.Replace handles by replacing nothing.
-            string ret = "<[^>]*>|\\s*";
-            return Regex.Replace(htmlString, ret, "");
+            string pattern = "<[^>]*>|\\s*";
+            return Regex.Replace(htmlString, pattern, "");
         }
 
         /// <summary>
