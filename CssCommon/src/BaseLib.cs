@@ -62,13 +62,14 @@ namespace Css.Common
         //copying the files from the ListView control to the specified folder
         private static void BackupListViewFiles(ListView listView, string selectPath, string backPath, bool overwrite)
         {
+            int selectPathLength = System.IO.Path.GetFullPath(selectPath).TrimEnd('\\', '/').Length;
             for (int i = 0; i < listView.Items.Count; i++)
             {
                 if (listView.Items[i].Checked) //如果选中指定的文件，就执行备份操作，否则不备份
                 {
                     // The second sub-item holds the source path; the copy keeps its path below the
                     // selected folder, so files with the same name in different sub folders stay apart.
-                    string target = backPath + listView.Items[i].SubItems[1].Text.Substring(System.IO.Path.GetFullPath(selectPath).TrimEnd('\\', '/').Length);
+                    string target = backPath + listView.Items[i].SubItems[1].Text.Substring(selectPathLength);
                     Directory.Create(System.IO.Path.GetDirectoryName(target));
                     File.Copy(listView.Items[i].SubItems[1].Text, target, overwrite);
                 }
